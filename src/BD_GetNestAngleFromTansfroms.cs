@@ -1,0 +1,44 @@
+using UnityEngine;
+using BehaviorDesigner.Runtime.Tasks;
+
+[TaskCategory("GTA")]
+public class BD_GetNestAngleFromTansfroms : BehaviorDesigner.Runtime.Tasks.Action
+{
+    public BehaviorDesigner.Runtime.SharedTransformList list;
+    public BehaviorDesigner.Runtime.SharedTransform target;
+    float angleSave;
+    float nowangle;
+    Vector3 vec;
+
+    public override BehaviorDesigner.Runtime.Tasks.TaskStatus OnUpdate()
+    {
+
+        // Starts above any possible angle, which tops out at 180, so the first entry is always
+        // taken.
+        nowangle = 360;
+        angleSave = 0;
+
+        if (list.Value.Count==0 || list==null) //其他的错误处理
+        {
+            return BehaviorDesigner.Runtime.Tasks.TaskStatus.Failure;
+        }
+        for (int i = 0; i < list.Value.Count; ++i)
+        {
+
+            vec = list.Value[i].transform.position - transform.position;
+            // Flattened so only the horizontal bearing counts.
+            vec.y = 0;
+            angleSave= Vector3.Angle(transform.forward, vec.normalized);
+
+            // Strictly less, so on equal angles the earliest entry in the list is kept.
+            if (angleSave < nowangle)
+            {
+                nowangle = angleSave;
+                target.Value = list.Value[i];
+            } 
+
+        }
+        return BehaviorDesigner.Runtime.Tasks.TaskStatus.Success;
+      
+    }
+}

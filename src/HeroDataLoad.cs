@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Tasks;
+using GameDataEditor;
+using UnityEngine;
+using UnityEngine.UI;
+
+[TaskCategory ("GTA")]
+
+public class HeroDataLoad:Action
+{
+
+public override void OnStart()
+{
+
+}
+
+public SharedStringList gunList;
+public SharedObject ik;
+public SharedGameObject gun;
+
+public override TaskStatus OnUpdate()
+{
+    if(gun.Value!=null)
+    {
+        // Destroying the old gun and clearing the IK target keeps IK from holding a destroyed
+        // object.
+        GameObject.Destroy(gun.Value);
+    }
+((ik.Value as SetIKPosition)).target=null;
+    List<string> finddirList= Main.Sington().GetKeysBySchema("Guns");
+    for(int i=0;i<finddirList.Count;i++)
+    {
+        GDEGunsData data;
+        GameDataEditor.GDEDataManager.DataDictionary.TryGetCustom<string, object, GDEGunsData>(finddirList[i], out data);
+        // Unlocked guns are appended without clearing the list, so running this task twice adds
+        // every key again.
+        if(data.isunlcok)
+        {
+            gunList.Value.Add(data.Key);
+        }
+    }
+
+return TaskStatus.Success;
+}
+
+}
