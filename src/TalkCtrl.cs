@@ -1,5 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
+using GameDataEditor;
 
 public class TalkCtrl : MonoBehaviour {
 
