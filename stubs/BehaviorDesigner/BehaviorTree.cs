@@ -1,4 +1,5 @@
 // Stand-in for Behavior Designer's BehaviorTree, ExternalBehavior and GlobalVariables (BehaviorDesigner.Runtime): variables by name and recorded events; runs no tree.
+using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
@@ -11,6 +12,13 @@ namespace BehaviorDesigner.Runtime
 		public List<(string name, object[] args)> sentEvents = new List<(string name, object[] args)>();
 
 		List<SharedVariable> variables = new List<SharedVariable>();
+		// The tree this one was made as; a clone made by Instantiate shares it until Cloned runs.
+		Origin origin;
+
+		public BehaviorTree()
+		{
+			origin = new Origin { tree = this };
+		}
 
 		public ExternalBehavior ExternalBehavior { get; set; }
 
@@ -52,6 +60,52 @@ namespace BehaviorDesigner.Runtime
 		public void SendEvent<T, U, V>(string name, T arg1, U arg2, V arg3)
 		{
 			sentEvents.Add((name, new object[] { arg1, arg2, arg3 }));
+		}
+
+		// An instantiated copy gets its own variables, as Unity's copy of a serialized tree would, with values
+		// that point into the original's copied hierarchy pointing into the copy; it has received no events.
+		internal override void Cloned()
+		{
+			var map = new Dictionary<Object, Object>();
+			Transform copy = transform, source = origin.tree.transform;
+			while (copy.parent != null) {
+				copy = copy.parent;
+				source = source.parent;
+			}
+			MapTree(source, copy, map);
+			origin = new Origin { tree = this };
+			sentEvents = new List<(string name, object[] args)>();
+			variables = variables.ConvertAll(v => {
+				var c = v.Copy();
+				object value = c.GetValue();
+				Object o = value as Object;
+				if (o is not null && map.ContainsKey(o))
+					c.SetValue(map[o]);
+				else if (value is IList list && value.GetType().IsGenericType) {
+					var newList = (IList)System.Activator.CreateInstance(value.GetType(), value);
+					for (int i = 0; i < newList.Count; i++)
+						if (newList[i] is Object e && map.ContainsKey(e))
+							newList[i] = map[e];
+					c.SetValue(newList);
+				}
+				return c;
+			});
+		}
+
+		static void MapTree(Transform source, Transform copy, Dictionary<Object, Object> map)
+		{
+			map[source.gameObject] = copy.gameObject;
+			var sourceComponents = source.GetComponents<Component>();
+			var copyComponents = copy.GetComponents<Component>();
+			for (int i = 0; i < sourceComponents.Length; i++)
+				map[sourceComponents[i]] = copyComponents[i];
+			for (int i = 0; i < source.childCount; i++)
+				MapTree(source.GetChild(i), copy.GetChild(i), map);
+		}
+
+		class Origin
+		{
+			public BehaviorTree tree;
 		}
 	}
 

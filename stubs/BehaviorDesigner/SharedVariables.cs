@@ -15,6 +15,12 @@ namespace BehaviorDesigner.Runtime
 
 		public abstract object GetValue();
 		public abstract void SetValue(object value);
+
+		// A separate variable with the same name and value (for a tree's Instantiate copy).
+		internal SharedVariable Copy()
+		{
+			return (SharedVariable)MemberwiseClone();
+		}
 	}
 
 	public abstract class SharedVariable<T> : SharedVariable

@@ -84,6 +84,10 @@ namespace DG.Tweening
 		internal Func<float> distance;  // for SetSpeedBased: duration = distance / speed
 		internal bool captureOnStart;   // set when appended to a Sequence: starts from where the sequence left it
 
+		internal Tweener ()
+		{
+		}
+
 		internal override void Startup ()
 		{
 			if (speedBased)
@@ -121,6 +125,10 @@ namespace DG.Tweening
 	{
 		internal readonly List<Tween> items = new List<Tween> ();
 		float last;
+
+		internal Sequence ()
+		{
+		}
 
 		internal override void Startup ()
 		{
