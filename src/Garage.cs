@@ -60,7 +60,7 @@ public class Garage : ZallalinComponent
     public void Play()
     {
         Main.Sington().GetUserData().nowcar = GetNowCar();
-        Loading.LoadScene("Levelselect", "Loading");
+        Loading.LoadScene("LevelSelect", "Loading");
     }
 
     public GDECarData GetNowCar()
