@@ -228,6 +228,7 @@ public class GTAPathSystem : MonoBehaviour
                         t.position = other.gameObject.transform.position;
                         t.GetComponent<CARNPC>().target = other.transform;
                         t.GetComponent<CARNPC>().noDriver = false;
+                        t.GetComponent<CARNPC>().autoCull = true;
                         t.GetComponent<CARNPC>().LoadData();
 
                         t.transform.LookAt(other.gameObject.GetComponent<GTATriger>().next.transform);

@@ -31,7 +31,7 @@ public class ParkArea : MonoBehaviour
 			return;
 		}
 		// Acts only when the hero's object is in the centre trigger.
-		if(center.hitCount>0&&!succeed&& GTAGameRule.Sington().IsHeroObject(center.target.parent.gameObject))
+		if(center.hitCount>0&&!succeed&& GTAGameRule.Sington().IsHeroObject(center.target.parent.gameObject, false))
 		{
             Vector3 vel = center.target.parent.GetComponent<Rigidbody>().velocity;
             vel.y = 0;
@@ -63,14 +63,14 @@ public class ParkArea : MonoBehaviour
 
 	void OnTriggerExit(Collider other)
 	{
-		if( GTAGameRule.Sington().IsHeroObject(other.gameObject))
+		if( GTAGameRule.Sington().IsHeroObject(other.gameObject, false))
 		{
 			GTAGameRule.Sington().InParkArea=false;
 		}
 	}
 	void OnTriggerEnter(Collider other)
 	{
-		if( GTAGameRule.Sington().IsHeroObject(other.gameObject))
+		if( GTAGameRule.Sington().IsHeroObject(other.gameObject, false))
 		{
 			GTAGameRule.Sington().InParkArea=true;
 		}
