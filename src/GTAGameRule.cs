@@ -227,6 +227,7 @@ public class GTAGameRule : MonoBehaviour {
         }
         else
         {
+            this.car = landTriger.transform.parent.gameObject;
             lanvozaCamera.target = landTriger.transform.parent;
             GlobalVariables.Instance.SetVariableValue("Car", landTriger.transform.parent.gameObject);
         }

@@ -23,10 +23,11 @@ public class SmoothFollow : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Turns on the child of that name and every other child off.
+	/// Turns on the child of that name and every other child off; a faded change still pending is dropped.
 	/// </summary>
 	public void ChangeCameraByName (string name)
 	{
+		fadeCamera = null;
 		for (int i = 0; i < transform.childCount; i++)
 		{
 			Transform child = transform.GetChild(i);
@@ -46,6 +47,9 @@ public class SmoothFollow : MonoBehaviour
 
 	void ChangeFadeCamera ()
 	{
-		ChangeCameraByName(fadeCamera);
+		if (fadeCamera != null)
+		{
+			ChangeCameraByName(fadeCamera);
+		}
 	}
 }

@@ -7,6 +7,8 @@ public class J01_Boot : GameTest
 	[Theory]
 	[InlineData(1920, 1080, 1280, 768)]
 	[InlineData(1280, 700, 800, 480)]
+	[InlineData(1280, 800, 1280, 768)]
+	[InlineData(1024, 768, 800, 480)]
 	public void J1_Boot(int width, int height, int endWidth, int endHeight)
 	{
 		Screen.SetResolution(width, height, true);
