@@ -2,7 +2,7 @@
 using UnityEngine;
 using Xunit;
 
-public class J01_Boot : GameTest
+public class J01_BootTests : GameTest
 {
 	[Theory]
 	[InlineData(1920, 1080, 1280, 768)]

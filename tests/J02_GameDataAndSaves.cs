@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J02_GameDataAndSaves : GameTest
+public class J02_GameDataAndSavesTests : GameTest
 {
 	[Fact]
 	public void J2_GameDataAndSaves()

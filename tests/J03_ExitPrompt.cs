@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J03_ExitPrompt : GameTest
+public class J03_ExitPromptTests : GameTest
 {
 	static void Escape()
 	{

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J04_MainMenu : GameTest
+public class J04_MainMenuTests : GameTest
 {
 	static GarageCamera cam;
 
@@ -33,7 +33,7 @@ public class J04_MainMenu : GameTest
 		MainMenus menu = Make<MainMenus>("Menu", root.transform);
 		menu.ui = Make("UI", root.transform);
 		menu.scenes = new[] { new Material(), new Material() };
-		menu.garage = J05_CarGarage.MakeGarage(root.transform);
+		menu.garage = J05_CarGarageTests.MakeGarage(root.transform);
 		menu.gun = Make("Arsenal", root.transform).AddComponent<Arsenal>();
 		menu.gun.gunSpace = menu.gun.transform;
 		menu.gun.gameObject.SetActive(false);

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using DarkTonic.MasterAudio;
 using Xunit;
 
-public class J05_CarGarage : GameTest
+public class J05_CarGarageTests : GameTest
 {
 	// The garage as the menu scene holds it, built inactive; its previews carry a camera pose each.
 	internal static Garage MakeGarage(Transform parent = null)

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
 
-public class J06_PaintAndWheelShop : GameTest
+public class J06_PaintAndWheelShopTests : GameTest
 {
 	class Probe : MonoBehaviour
 	{
@@ -69,7 +69,7 @@ public class J06_PaintAndWheelShop : GameTest
 
 		blue.OnClick();
 		Assert.Empty(probe.got);
-		J05_CarGarage.Yes();
+		J05_CarGarageTests.Yes();
 		Assert.Equal(700, Main.Sington().GetUserData().money);
 		Assert.True(Car1().paint_list[1].isunlcok);
 		Assert.True(blue.paintColor.color == Color.blue);
@@ -89,14 +89,14 @@ public class J06_PaintAndWheelShop : GameTest
 		ItemBuyButton chrome = Button(list, 1);
 		Assert.Equal("Wheel_Chrome", chrome.paintColor.sprite.name);
 		chrome.OnClick();
-		J05_CarGarage.Yes();
+		J05_CarGarageTests.Yes();
 		bool bought = money >= 200;
 		Assert.Equal(bought, Car1().wheel_list[1].isunlcok);
 		Assert.Equal(bought ? money - 200 : money, Main.Sington().GetUserData().money);
 		Assert.Equal(bought ? new[] { "ChangeWheel car1_Wheel2" } : new string[0], probe.got);
 		if (bought) return;
-		Assert.Contains("Not enough cash", J05_CarGarage.Window().info.text);
-		J05_CarGarage.Yes();
+		Assert.Contains("Not enough cash", J05_CarGarageTests.Window().info.text);
+		J05_CarGarageTests.Yes();
 		Seconds(2.1f);
 		Assert.Equal("Shop", Application.loadedLevelName);
 	}

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J07_LevelSelect : GameTest
+public class J07_LevelSelectTests : GameTest
 {
 	static Sprite on = new Sprite(), off = new Sprite();
 

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J08_Help : GameTest
+public class J08_HelpTests : GameTest
 {
 	static HelpUI MakeHelp()
 	{

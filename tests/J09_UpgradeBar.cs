@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J09_UpgradeBar : GameTest
+public class J09_UpgradeBarTests : GameTest
 {
 	[Fact]
 	public void J9_UpgradeBar()

@@ -107,10 +107,10 @@ public abstract class LevelTest : GameTest
 	}
 }
 
-public class J10_LevelStart : LevelTest
+public class J10_LevelStartTests : LevelTest
 {
 	[Fact]
-	public void LevelStart()
+	public void J10_LevelStart()
 	{
 		var man = Main.Sington().GetUserData().nowChar;
 		man.nowPowerLevel = 2;

@@ -3,10 +3,10 @@ using DarkTonic.MasterAudio;
 using UnityEngine;
 using Xunit;
 
-public class J11_LevelClockAndFail : LevelTest
+public class J11_LevelClockAndFailTests : LevelTest
 {
 	[Fact]
-	public void LevelClockAndFail()
+	public void J11_LevelClockAndFail()
 	{
 		Level();
 		rule.time = 125.72f;

@@ -3,7 +3,7 @@ using DarkTonic.MasterAudio;
 using UnityEngine;
 using Xunit;
 
-public class J12_LevelWin : LevelTest
+public class J12_LevelWinTests : LevelTest
 {
 	class WinOverSpy : MonoBehaviour
 	{
@@ -12,7 +12,7 @@ public class J12_LevelWin : LevelTest
 	}
 
 	[Fact]
-	public void LevelWin()
+	public void J12_LevelWin()
 	{
 		Level();
 		WinOverSpy spy = Make<WinOverSpy>("Spy");

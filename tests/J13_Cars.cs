@@ -6,10 +6,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J13_Cars : LevelTest
+public class J13_CarsTests : LevelTest
 {
 	[Fact]
-	public void Cars()
+	public void J13_Cars()
 	{
 		Level();
 		Transform car = DriveOwnCar();

@@ -3,7 +3,7 @@ using GameDataEditor;
 using UnityEngine;
 using Xunit;
 
-public class J14_Hud : LevelTest
+public class J14_HudTests : LevelTest
 {
 	void Post(string name, object data = null)
 	{
@@ -11,7 +11,7 @@ public class J14_Hud : LevelTest
 	}
 
 	[Fact]
-	public void Hud()
+	public void J14_Hud()
 	{
 		Level();
 		Player.GetComponent<BehaviorDesigner.Runtime.BehaviorTree>().SetVariableValue("生命值", 25f);

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class J15_PurchasesAndAds : LevelTest
+public class J15_PurchasesAndAdsTests : LevelTest
 {
 	InGameBuyItem Shop()
 	{
@@ -16,7 +16,7 @@ public class J15_PurchasesAndAds : LevelTest
 	}
 
 	[Fact]
-	public void PurchasesAndAds()
+	public void J15_PurchasesAndAds()
 	{
 		Main.Sington().GetUserData().nowGun.nowMaxBulletLevel = 1;
 		InGameBuyItem buy = Shop();

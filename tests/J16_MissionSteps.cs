@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J16_MissionSteps : GameTest
+public class J16_MissionStepsTests : GameTest
 {
 	public class Ear : MonoBehaviour
 	{
@@ -48,7 +48,7 @@ public class J16_MissionSteps : GameTest
 	}
 
 	[Fact]
-	public void J16_MissionSteps_Main()
+	public void J16_MissionSteps()
 	{
 		TalkCanvas();
 		Ear ear = Listen();

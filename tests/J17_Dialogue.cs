@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J17_Dialogue : GameTest
+public class J17_DialogueTests : GameTest
 {
 	public class Ear : MonoBehaviour
 	{
@@ -23,7 +23,7 @@ public class J17_Dialogue : GameTest
 	}
 
 	[Fact]
-	public void J17_Dialogue_Main()
+	public void J17_Dialogue()
 	{
 		Prefab("TalkCanvas", g =>
 		{

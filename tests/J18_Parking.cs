@@ -3,7 +3,7 @@
 using UnityEngine;
 using Xunit;
 
-public class J18_Parking : GameTest
+public class J18_ParkingTests : GameTest
 {
 	static ParkArea Area(out Rigidbody car, out Collider cube)
 	{
@@ -23,7 +23,7 @@ public class J18_Parking : GameTest
 	}
 
 	[Fact]
-	public void J18_Parking_Main()
+	public void J18_Parking()
 	{
 		ParkArea area = Area(out Rigidbody car, out Collider cube);
 		area.SendMessage("OnTriggerEnter", car.GetComponent<Collider>());

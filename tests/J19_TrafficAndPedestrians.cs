@@ -6,7 +6,7 @@ using PathologicalGames;
 using UnityEngine;
 using Xunit;
 
-public class J19_TrafficAndPedestrians : GameTest
+public class J19_TrafficAndPedestriansTests : GameTest
 {
 	public class Ear : MonoBehaviour
 	{
@@ -67,7 +67,7 @@ public class J19_TrafficAndPedestrians : GameTest
 	static object Var(Component c, string name) { return c.GetComponent<BehaviorTree>().GetVariable(name).GetValue(); }
 
 	[Fact]
-	public void J19_TrafficAndPedestrians_Main()
+	public void J19_TrafficAndPedestrians()
 	{
 		World();
 		Seconds(0.12f);

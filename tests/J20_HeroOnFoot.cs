@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
 
-public class J20_HeroOnFoot : GameTest
+public class J20_HeroOnFootTests : GameTest
 {
 	public class Notes : MonoBehaviour
 	{
@@ -30,7 +30,7 @@ public class J20_HeroOnFoot : GameTest
 	}
 
 	[Fact]
-	public void J20_HeroOnFoot_Main()
+	public void J20_HeroOnFoot()
 	{
 		HeroPlayer hero = Hero(v: 1);
 		Animator anim = hero.GetComponent<Animator>();

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class J21_Tutorials : GameTest
+public class J21_TutorialsTests : GameTest
 {
 	// The level's rule (only Awake runs: its Start is held back) with the UI and player SetTargetAvtive reaches.
 	static GTAGameRule Rule()
@@ -38,7 +38,7 @@ public class J21_Tutorials : GameTest
 	}
 
 	[Fact]
-	public void J21_Tutorials_Main()
+	public void J21_Tutorials()
 	{
 		ETCJoystick joy = Make<ETCJoystick>("Joystick");
 		MoveTest move = Make<MoveTest>("MoveStep");

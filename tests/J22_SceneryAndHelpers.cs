@@ -5,7 +5,7 @@ using DarkTonic.MasterAudio;
 using UnityEngine;
 using Xunit;
 
-public class J22_SceneryAndHelpers : GameTest
+public class J22_SceneryAndHelpersTests : GameTest
 {
 	static void Near(Color e, Color a)
 	{
@@ -18,7 +18,7 @@ public class J22_SceneryAndHelpers : GameTest
 	}
 
 	[Fact]
-	public void J22_SceneryAndHelpers_Main()
+	public void J22_SceneryAndHelpers()
 	{
 		DancePeople dancer = Make<DancePeople>("Dancer");
 		Animator anim = dancer.gameObject.AddComponent<Animator>();

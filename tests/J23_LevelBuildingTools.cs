@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class J23_LevelBuildingTools : GameTest
+public class J23_LevelBuildingToolsTests : GameTest
 {
 	static PathDeal Paths()
 	{
@@ -28,7 +28,7 @@ public class J23_LevelBuildingTools : GameTest
 	}
 
 	[Fact]
-	public void J23_LevelBuildingTools_Main()
+	public void J23_LevelBuildingTools()
 	{
 		PathDeal paths = Paths();
 		Spline(paths, Vector3.zero, new Vector3(0, 0, 12)).LastVisibleControlPoint.GetComponent<TrafficPointInfo>().nextSegments

@@ -221,7 +221,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
                             // In ping-pong mode the last point reverses the direction and returns
                             // the previous point.
                             if ( cpcom.islast ) {
-                                dir = false;
+                                dir.Value = false;
                                 tran = cpcom.previous.transform;
                             }
                             else
@@ -246,7 +246,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
                         if ( type == GetCPointType.pingpong ) {
                             // The first point reverses back to forward and returns the next point.
                             if ( cpcom.isfrist ) {
-                                dir = true;
+                                dir.Value = true;
                                 tran = cpcom.next.transform;
                             }
                             else {
