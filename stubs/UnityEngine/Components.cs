@@ -12,7 +12,6 @@ namespace UnityEngine
 
 	public class Collider : Component
 	{
-		public bool enabled { get; set; } = true;
 	}
 
 	public class CharacterController : Collider
@@ -44,11 +43,8 @@ namespace UnityEngine
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
 	}
 
-	public struct LayerMask
+	public static class LayerMask
 	{
-		public int value;
-		public static implicit operator int(LayerMask mask) { return mask.value; }
-		public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
 		public static string LayerToName(int layer)
 		{
 			switch (layer) { case 0: return "Default"; case 1: return "TransparentFX"; case 2: return "Ignore Raycast"; case 4: return "Water"; case 5: return "UI"; default: return ""; }
@@ -59,7 +55,6 @@ namespace UnityEngine
 	{
 		public static Color color { get; set; }
 		public static void DrawSphere(Vector3 center, float radius) { }
-		public static void DrawLine(Vector3 from, Vector3 to) { }
 	}
 
 	public struct AnimatorStateInfo
@@ -81,11 +76,9 @@ namespace UnityEngine
 		public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) { current = stateName; next = ""; }
 		public void CrossFade(string stateName, float transitionDuration, int layer = -1) { next = stateName; nextAt = Time.time + transitionDuration; }
 		public void SetTrigger(string name) { bools[name] = true; }
-		public void ResetTrigger(string name) { bools[name] = false; }
 		public void SetBool(string name, bool value) { bools[name] = value; }
 		public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
 		public void SetFloat(string name, float value) { floats[name] = value; }
-		public float GetFloat(string name) { return floats.TryGetValue(name, out float v) ? v : 0; }
 		void Settle() { if (next != "" && Time.time >= nextAt) { current = next; next = ""; } }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { Settle(); return new AnimatorStateInfo { name = current }; }
 		public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { Settle(); return new AnimatorStateInfo { name = next }; }

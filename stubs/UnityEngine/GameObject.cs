@@ -13,13 +13,11 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, new Transform()) { World.Register(this); }
-		public GameObject(string name, params Type[] components) : this(name) { foreach (Type t in components) AddComponent(t); }
 		internal GameObject(string name, Transform t) { _name = name; t.go = this; comps.Add(t); }
 
 		public Transform transform { get { return (Transform)comps[0]; } }
 		public GameObject gameObject { get { return this; } }
 		public string tag { get { return tagValue; } set { tagValue = value; } }
-		public bool CompareTag(string tag) { return tagValue == tag; }
 		public int layer { get; set; }
 		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy
@@ -68,15 +66,6 @@ namespace UnityEngine
 			if (!includeInactive && !g.activeInHierarchy) return;
 			foreach (Component c in g.comps) if (c is T t) r.Add(t);
 			foreach (Transform child in g.transform.children) Collect(child.go, includeInactive, r);
-		}
-		public T GetComponentInParent<T>()
-		{
-			for (Transform t = transform; t != null; t = t.parentValue)
-			{
-				T c = t.go.GetComponent<T>();
-				if (c != null) return c;
-			}
-			return default(T);
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -137,7 +126,6 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName) { Send(methodName, null, false, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { Send(methodName, value, true, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, SendMessageOptions options) { Send(methodName, null, false, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { Send(methodName, value, true, options); }
 
 		void Send(string methodName, object value, bool hasValue, SendMessageOptions options)

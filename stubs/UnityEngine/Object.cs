@@ -16,7 +16,6 @@ namespace UnityEngine
 			get { Component c = this as Component; return c != null && c.go != null ? c.go._name : _name; }
 			set { Component c = this as Component; if (c != null && c.go != null) c.go._name = value; else _name = value; }
 		}
-		public int GetInstanceID() { return id; }
 
 		static bool Same(Object a, Object b)
 		{
@@ -34,7 +33,6 @@ namespace UnityEngine
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
 		public static void Destroy(Object obj) { World.QueueDestroy(obj, 0); }
-		public static void Destroy(Object obj, float t) { World.QueueDestroy(obj, t); }
 		public static void DestroyImmediate(Object obj) { World.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{
@@ -43,11 +41,10 @@ namespace UnityEngine
 		}
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)World.Instantiate(original, null); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			return (T)World.Instantiate(original, t => { t.position = position; t.rotation = rotation; });
+			return World.Instantiate(original, t => { t.position = position; t.rotation = rotation; });
 		}
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation); }
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
@@ -71,15 +68,11 @@ namespace UnityEngine
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public bool CompareTag(string tag) { return go.tag == tag; }
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return go.GetComponent(type); }
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return go.GetComponentInChildren<T>(includeInactive); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
 		public void SendMessage(string methodName) { go.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { go.SendMessage(methodName, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
 
 		// Called on a fresh clone made by Instantiate, after its fields were copied and re-pointed.
 		internal virtual void Cloned() { }
@@ -93,7 +86,6 @@ namespace UnityEngine
 			get { return _enabled; }
 			set { if (_enabled == value) return; _enabled = value; EnabledChanged(); }
 		}
-		public bool isActiveAndEnabled { get { return _enabled && go != null && go.activeInHierarchy; } }
 		internal virtual void EnabledChanged() { }
 	}
 
@@ -110,8 +102,5 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) { World.invokes.Add(new World.Invocation { target = this, method = methodName, due = Time.time + time }); }
 		public void CancelInvoke(string methodName) { World.invokes.RemoveAll(i => i.target == (object)this && i.method == methodName); }
-		public void CancelInvoke() { World.invokes.RemoveAll(i => i.target == (object)this); }
-		public bool IsInvoking(string methodName) { return World.invokes.Exists(i => i.target == (object)this && i.method == methodName); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

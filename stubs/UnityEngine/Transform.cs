@@ -1,10 +1,9 @@
 // Stand-in for the Unity engine (UnityEngine): Transform hierarchy and RectTransform.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Vector3 lp, ls = Vector3.one;
 		internal Quaternion lr = Quaternion.identity;
@@ -45,7 +44,6 @@ namespace UnityEngine
 		}
 		static float Inv(float f) { return f == 0 ? 0 : 1 / f; }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
 		public Transform parent { get { return parentValue; } set { SetParent(value, true); } }
 		public void SetParent(Transform parent) { SetParent(parent, true); }
@@ -82,14 +80,9 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string name) { return Find(name); }
-		public bool IsChildOf(Transform parent) { for (Transform t = this; t != null; t = t.parentValue) if (t == parent) return true; return false; }
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 		public void Translate(Vector3 translation, Space relativeTo) { position += relativeTo == Space.Self ? TransformDirection(translation) : translation; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
-		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
 		public void Rotate(Vector3 eulers, Space relativeTo)
 		{
 			Quaternion q = Quaternion.Euler(eulers);
@@ -103,8 +96,6 @@ namespace UnityEngine
 			rotation = q * rotation;
 		}
 		public void LookAt(Transform target) { if (target) LookAt(target.position, Vector3.up); }
-		public void LookAt(Transform target, Vector3 worldUp) { if (target) LookAt(target.position, worldUp); }
-		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
 		{
 			Vector3 d = worldPosition - position;

@@ -48,7 +48,6 @@ namespace UnityEngine.Events
 		List<UnityAction> calls = new List<UnityAction>();
 		public void AddListener(UnityAction call) { calls.Add(call); }
 		public void RemoveListener(UnityAction call) { calls.Remove(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
 		public void Invoke() { foreach (UnityAction c in calls.ToArray()) c(); }
 		internal override UnityEventBase Copy() { UnityEvent e = (UnityEvent)MemberwiseClone(); e.calls = new List<UnityAction>(calls); return e; }
 	}
@@ -58,7 +57,6 @@ namespace UnityEngine.Events
 		List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
 		public void AddListener(UnityAction<T0> call) { calls.Add(call); }
 		public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
 		public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in calls.ToArray()) c(arg0); }
 		internal override UnityEventBase Copy() { UnityEvent<T0> e = (UnityEvent<T0>)MemberwiseClone(); e.calls = new List<UnityAction<T0>>(calls); return e; }
 	}
