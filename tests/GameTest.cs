@@ -76,6 +76,15 @@ public abstract class GameTest
 	const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
 		| System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.FlattenHierarchy;
 
+	// Binds a task to its object as a tree does: shared variable fields the tree leaves unset are empty variables.
+	protected static void Bind(BehaviorDesigner.Runtime.Tasks.Task t, GameObject go)
+	{
+		foreach (System.Reflection.FieldInfo f in t.GetType().GetFields())
+			if (f.GetValue(t) == null && f.FieldType.IsSubclassOf(typeof(BehaviorDesigner.Runtime.SharedVariable)))
+				f.SetValue(t, Activator.CreateInstance(f.FieldType));
+		t.GameObject = go;
+	}
+
 	// What the code wrote to standard output while the action ran.
 	protected static string Output(Action action)
 	{

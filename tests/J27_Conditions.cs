@@ -20,13 +20,9 @@ public class J27_ConditionsTests : GameTest
 		me = Make("Me");
 	}
 
-	// Shared variable fields the tree leaves unset are empty variables.
 	TaskStatus Run(Task t)
 	{
-		foreach (var f in t.GetType().GetFields())
-			if (f.GetValue(t) == null && f.FieldType.IsSubclassOf(typeof(SharedVariable)))
-				f.SetValue(t, System.Activator.CreateInstance(f.FieldType));
-		t.GameObject = me;
+		Bind(t, me);
 		t.OnAwake();
 		t.OnStart();
 		Frames(1);

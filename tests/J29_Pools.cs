@@ -23,13 +23,9 @@ public class J29_PoolsTests : GameTest
 		effects.SetActive(true);
 	}
 
-	// Shared variable fields the tree leaves unset are empty variables.
 	TaskStatus Run(Task t)
 	{
-		foreach (var f in t.GetType().GetFields())
-			if (f.GetValue(t) == null && f.FieldType.IsSubclassOf(typeof(SharedVariable)))
-				f.SetValue(t, System.Activator.CreateInstance(f.FieldType));
-		t.GameObject = me;
+		Bind(t, me);
 		t.OnStart();
 		Frames(1);
 		return t.OnUpdate();

@@ -31,13 +31,9 @@ public class J31_SplinesTests : GameTest
 	static Vector3 V(float x, float z) => new Vector3(x, 0, z);
 	static void Near(Vector3 e, Vector3 a) => Assert.True(Vector3.Distance(e, a) < 1e-3f, e + " != " + a);
 
-	// Shared variable fields the tree leaves unset are empty variables.
 	TaskStatus Run(Task t, int frames = 1, bool start = true)
 	{
-		foreach (var f in t.GetType().GetFields())
-			if (f.GetValue(t) == null && f.FieldType.IsSubclassOf(typeof(SharedVariable)))
-				f.SetValue(t, System.Activator.CreateInstance(f.FieldType));
-		t.GameObject = car;
+		Bind(t, car);
 		if (start)
 			t.OnStart();
 		TaskStatus s = TaskStatus.Failure;
