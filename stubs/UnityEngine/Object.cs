@@ -32,7 +32,7 @@ namespace UnityEngine
 		public override int GetHashCode() { return id; }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-		public static void Destroy(Object obj) { World.QueueDestroy(obj, 0); }
+		public static void Destroy(Object obj) { World.QueueDestroy(obj); }
 		public static void DestroyImmediate(Object obj) { World.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{

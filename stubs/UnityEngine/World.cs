@@ -79,10 +79,10 @@ namespace UnityEngine
 		}
 
 		// ---- destruction ----
-		internal static void QueueDestroy(Object obj, float delay)
+		internal static void QueueDestroy(Object obj)
 		{
 			if (!obj) return;
-			destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
+			destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time));
 		}
 		internal static void DestroyNow(Object obj)
 		{
