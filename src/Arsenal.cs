@@ -4,7 +4,6 @@ using GameDataEditor;
 
 public class Arsenal : MonoBehaviour
 {
-	public List<GDEGunsData> guns=new List<GDEGunsData>();
 	public Transform gunSpace;
 
 	public List<GameObject> carShows=new List<GameObject>();
@@ -19,7 +18,6 @@ public class Arsenal : MonoBehaviour
 		{
 			GDEGunsData gun;
 			GDEDataManager.DataDictionary.TryGetCustom(allkeys[i],out gun);
-			guns.Add(gun);
 
 			GameObject temp=(GameObject)Instantiate(Resources.Load("ShowGun/"+gun.showGun));
 			temp.transform.SetParent(gunSpace,false);

@@ -4,7 +4,6 @@ using GameDataEditor;
 
 public class CharacterGarage : MonoBehaviour
 {
-	public List<GDECharacterData> mans=new List<GDECharacterData>();
 	public Transform manSpace;
 
 	public List<GameObject> carShows=new List<GameObject>();
@@ -19,7 +18,6 @@ public class CharacterGarage : MonoBehaviour
 		{
 			GDECharacterData man;
 			GDEDataManager.DataDictionary.TryGetCustom(allkeys[i],out man);
-			mans.Add(man);
 
 			// The same prefab the level loads for this character.
 			GameObject temp=(GameObject)Instantiate(Resources.Load("Player/"+man.Key));
