@@ -19,8 +19,9 @@ public class ParkTriger : MonoBehaviour
 		if(other.gameObject.name=="ParkCube")
 		{
 			hitCount--;
-			// Clears the target even when other cubes remain counted.
-			target=null;
+			// The target is kept while another cube is still counted.
+			if(hitCount==0)
+				target=null;
 		}
 	}
 }

@@ -62,4 +62,15 @@ public class J18_ParkingTests : GameTest
 		area.SendMessage("OnTriggerExit", car.GetComponent<Collider>());
 		Assert.False(GTAGameRule.Sington().InParkArea);
 	}
+
+	[Fact]
+	public void ACarWithTwoParkCubesParksWhileOneStaysIn()
+	{
+		ParkArea area = Area(out Rigidbody car, out Collider cube);
+		area.center.SendMessage("OnTriggerEnter", cube);
+		area.center.SendMessage("OnTriggerEnter", Make<Collider>("ParkCube", car.transform));
+		area.center.SendMessage("OnTriggerExit", cube);
+		Frames(1);
+		Assert.True(area == null);
+	}
 }
