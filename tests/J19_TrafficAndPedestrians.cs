@@ -1,5 +1,5 @@
 // J19 Traffic and pedestrians: GTAPathSystem prewarms NPCPool, spawns at NpcPoint/CarPoint entering range within odds
-// and caps, culls autoCull NPCs leaving it; GTARoad, GTATriger, NPC, EnemyCreat, CARNPC.
+// and caps, culls autoCull NPCs leaving it; NpcRangeTriger, GTARoad, GTATriger, NPC, EnemyCreat, CARNPC.
 using System.Collections.Generic;
 using BehaviorDesigner.Runtime;
 using PathologicalGames;
@@ -79,10 +79,13 @@ public class J19_TrafficAndPedestriansTests : GameTest
 		Ear ear = Make<Ear>("Ear");
 		NotificationCenter.DefaultCenter.AddObserver(ear, "FreashNewNPC");
 
+		NpcRangeTriger range = Make<NpcRangeTriger>("Player");
+		void In(Component x) { range.SendMessage("OnTriggerEnter", Col(x)); }
+		void Out(Component x) { range.SendMessage("OnTriggerExit", Col(x)); }
 		GTARoad walk = Road("NpcPoint"), drive = Road("CarPoint", 50);
 		GTATriger p = walk.points[1], c = drive.points[0];
-		while (sys.NpcNPCs.Count == 0) { sys.DespawnOut(Col(p)); sys.CreatNpc(Col(p)); }
-		while (sys.NpcCars.Count == 0) { sys.DespawnOut(Col(c)); sys.CreatNpc(Col(c)); }
+		while (sys.NpcNPCs.Count == 0) { Out(p); In(p); }
+		while (sys.NpcCars.Count == 0) { Out(c); In(c); }
 		Assert.True(p.isActive && c.isActive);
 		Assert.Equal(new[] { p }, walk.activePoints);
 		Assert.Equal(new[] { walk, drive }, sys.activeRoad);
@@ -100,9 +103,9 @@ public class J19_TrafficAndPedestriansTests : GameTest
 		Assert.Equal(false, Var(car.transform, "noDriver"));
 		Assert.Same(drive.points[1], drive.GetNestTriger(new Vector3(12, 0, 47)));
 
-		sys.DespawnOut(Col(p));
-		sys.DespawnOut(Col(man));
-		sys.DespawnOut(Col(car.transform));
+		Out(p);
+		Out(man);
+		Out(car.transform);
 		Assert.False(p.isActive || p.isCanuse);
 		Assert.Equal(new[] { drive }, sys.activeRoad);
 		Assert.False(man.gameObject.activeSelf || car.activeSelf);
