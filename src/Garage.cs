@@ -23,6 +23,8 @@ public class Garage : ZallalinComponent
     public GameObject rightButton;
     public GameObject leftButton;
     public Text carNeedMoney;
+    public ItemListCtrl paintList;
+    public ItemListCtrl wheelList;
     private bool isnowPageLock = false;
 
     private void Start()
@@ -53,6 +55,8 @@ public class Garage : ZallalinComponent
         }
 
         FreashPage();
+        NotificationCenter.DefaultCenter.AddObserver(this, "ChangeColor");
+        NotificationCenter.DefaultCenter.AddObserver(this, "ChangeWheel");
         // The screen builds itself once and then hides until it is opened.
         gameObject.SetActive(false);
     }
@@ -132,7 +136,25 @@ public class Garage : ZallalinComponent
         carNeedMoney.text = string.Empty + cars[nowCar].money;
 
         GameObject.Find("CarNeedRealMoneyText").GetComponent<Text>().text = "$" + GetNowCar().realmoney;
+        paintList.CreatList(GetNowCar().paint_list);
+        wheelList.CreatList(GetNowCar().wheel_list);
 
+    }
+
+    /// <summary>
+    /// Answers ChangeColor and ChangeWheel from an item button: the shown car takes the button's
+    /// item and each PartyBus repaints.
+    /// </summary>
+    private void ChangeColor(NotificationCenter.Notification note)
+    {
+        GetNowCar().nowpaint = ((ItemBuyButton) note.sender).data;
+        NotificationCenter.DefaultCenter.PostNotification(this, "FreashPartyBusSurface");
+    }
+
+    private void ChangeWheel(NotificationCenter.Notification note)
+    {
+        GetNowCar().nowwheel = ((ItemBuyButton) note.sender).data;
+        NotificationCenter.DefaultCenter.PostNotification(this, "FreashPartyBusSurface");
     }
 
     public void OnRealMoneyBuy()

@@ -7,10 +7,18 @@ using Xunit;
 
 public class J05_CarGarageTests : GameTest
 {
-	// The garage as the menu scene holds it, built inactive; its previews carry a camera pose each.
+	// The garage as the menu scene holds it, built inactive, with its paint and wheel lists; its previews carry a camera
+	// pose each, and the first a PartyBus.
 	internal static Garage MakeGarage(Transform parent = null)
 	{
-		Prefab("ShowCar/UserCar1", g => g.AddComponent<GarageCarCameraCon>().cameraPositon = new Vector3(1, 2, 3));
+		Prefab("ShowCar/UserCar1", g =>
+		{
+			g.AddComponent<GarageCarCameraCon>().cameraPositon = new Vector3(1, 2, 3);
+			PartyBus bus = g.AddComponent<PartyBus>();
+			bus.CarName = "UserCar1";
+			bus.body = new Material();
+			bus.wheel = new Material();
+		});
 		Prefab("ShowCar/UserCar2", g => g.AddComponent<GarageCarCameraCon>().cameraPositon = new Vector3(4, 5, 6));
 		Make<UITween>("CarLock", parent);
 		Make<Text>("CarNeedRealMoneyText", parent);
@@ -21,10 +29,27 @@ public class J05_CarGarageTests : GameTest
 		garage.leftButton = Make("Left", go.transform);
 		garage.rightButton = Make("Right", go.transform);
 		garage.carNeedMoney = Make<Text>("Money", go.transform);
+		garage.paintList = MakeList(ItemBuyButton.ItemType.paint, go.transform);
+		garage.wheelList = MakeList(ItemBuyButton.ItemType.wheel, go.transform);
 		return garage;
 	}
 
-	static Garage Open()
+	// A shop list whose button template is of the given type.
+	static ItemListCtrl MakeList(ItemBuyButton.ItemType type, Transform parent)
+	{
+		ItemListCtrl list = Make<ItemListCtrl>(type + "List", parent);
+		list.plane = Make("Plane", list.transform).AddComponent<RectTransform>();
+		ItemBuyButton b = Make<Image>("Item", list.transform).gameObject.AddComponent<ItemBuyButton>();
+		b.type = type;
+		b.button = b.GetComponent<Image>();
+		b.paintColor = Make<Image>("Color", b.transform);
+		b.carlock = Make<Image>("Lock", b.transform);
+		b.needmoney = Make<Text>("Money", b.transform);
+		list.copyobj = b.gameObject;
+		return list;
+	}
+
+	internal static Garage Open()
 	{
 		Garage garage = MakeGarage();
 		garage.gameObject.SetActive(true);

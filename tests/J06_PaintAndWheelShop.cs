@@ -1,5 +1,5 @@
-// J6 Paint and wheel shop: the item list, locked and bought buttons, and the car's textures and wheel grip.
-using System.Collections.Generic;
+// J6 Paint and wheel shop: the garage's item lists, locked and bought buttons, the shown car's paint and wheel, and the
+// PartyBus textures and wheel grip.
 using GameDataEditor;
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,39 +8,11 @@ using Xunit;
 
 public class J06_PaintAndWheelShopTests : GameTest
 {
-	class Probe : MonoBehaviour
-	{
-		public List<string> got = new List<string>();
-		void ChangeColor(NotificationCenter.Notification n) { got.Add(n.name + " " + ((ItemBuyButton)n.sender).data.Key); }
-		void ChangeWheel(NotificationCenter.Notification n) { ChangeColor(n); }
-	}
-
-	static Probe probe;
-
 	static GDECarData Car1()
 	{
 		GDECarData car;
 		Main.Sington().GetGameDate().TryGetCustom<string, object, GDECarData>("UserCar1", out car);
 		return car;
-	}
-
-	// A shop list whose button template is of the given type; a probe hears what the buttons post.
-	static ItemListCtrl MakeList(ItemBuyButton.ItemType type)
-	{
-		probe = Make<Probe>("Probe");
-		NotificationCenter.DefaultCenter.AddObserver(probe, "ChangeColor");
-		NotificationCenter.DefaultCenter.AddObserver(probe, "ChangeWheel");
-		ItemListCtrl list = Make<ItemListCtrl>("List");
-		list.plane = Make("Plane", list.transform).AddComponent<RectTransform>();
-		ItemBuyButton b = Make<Image>("Item", list.transform).gameObject.AddComponent<ItemBuyButton>();
-		b.type = type;
-		b.button = b.GetComponent<Image>();
-		b.paintColor = Make<Image>("Color", b.transform);
-		b.carlock = Make<Image>("Lock", b.transform);
-		b.needmoney = Make<Text>("Money", b.transform);
-		list.copyobj = b.gameObject;
-		Frames(1);
-		return list;
 	}
 
 	static ItemBuyButton Button(ItemListCtrl list, int i)
@@ -51,31 +23,42 @@ public class J06_PaintAndWheelShopTests : GameTest
 	[Fact]
 	public void J6_PaintAndWheelShop()
 	{
-		ItemListCtrl list = MakeList(ItemBuyButton.ItemType.paint);
-		list.CreatList(Car1().paint_list);
-		list.CreatList(Car1().paint_list);
+		Texture red = new Texture(), blue = new Texture(), chrome = new Texture();
+		Host.RegisterAsset("CarTex/Car1_Red", red);
+		Host.RegisterAsset("CarTex/Car1_Blue", blue);
+		Host.RegisterAsset("CarTex/Wheel_Chrome", chrome);
+		Car1().wheel_list[1].isunlcok = true;
+		Garage garage = J05_CarGarageTests.Open();
 		Frames(1);
+		ItemListCtrl list = garage.paintList;
 		Assert.Equal(2, list.plane.childCount);
 		Assert.Equal(new Vector2(200, 100), list.plane.sizeDelta);
 		Assert.Equal(new[] { 50f, 140f }, list.list.ConvertAll(c => ((RectTransform)c.transform).anchoredPosition.x));
+		PartyBus bus = garage.carShows[0].GetComponent<PartyBus>();
+		Assert.Same(red, bus.body.GetTexture("_MainTex"));
 
-		ItemBuyButton red = Button(list, 0), blue = Button(list, 1);
-		Assert.True(red.paintColor.color == Color.red);
-		Assert.False(red.carlock.gameObject.activeSelf);
-		Assert.True(blue.paintColor.color == new Color(0, 0, 0.5f, 1));
-		Assert.True(blue.button.color == new Color(0.5f, 0.5f, 0.5f, 1));
-		Assert.True(blue.carlock.gameObject.activeSelf);
-		Assert.Equal("300", blue.needmoney.text);
+		ItemBuyButton redButton = Button(list, 0), blueButton = Button(list, 1);
+		Assert.True(redButton.paintColor.color == Color.red);
+		Assert.False(redButton.carlock.gameObject.activeSelf);
+		Assert.True(blueButton.paintColor.color == new Color(0, 0, 0.5f, 1));
+		Assert.True(blueButton.button.color == new Color(0.5f, 0.5f, 0.5f, 1));
+		Assert.True(blueButton.carlock.gameObject.activeSelf);
+		Assert.Equal("300", blueButton.needmoney.text);
 
-		blue.OnClick();
-		Assert.Empty(probe.got);
+		blueButton.OnClick();
+		Assert.Equal("car1_Paint1", Car1().nowpaint.Key);
 		J05_CarGarageTests.Yes();
 		Assert.Equal(700, Main.Sington().GetUserData().money);
 		Assert.True(Car1().paint_list[1].isunlcok);
-		Assert.True(blue.paintColor.color == Color.blue);
-		Assert.False(blue.carlock.gameObject.activeSelf);
-		red.OnClick();
-		Assert.Equal(new[] { "ChangeColor car1_Paint2", "ChangeColor car1_Paint1" }, probe.got);
+		Assert.True(blueButton.paintColor.color == Color.blue);
+		Assert.False(blueButton.carlock.gameObject.activeSelf);
+		Assert.Equal("car1_Paint2", Car1().nowpaint.Key);
+		Assert.Same(blue, bus.body.GetTexture("_MainTex"));
+		redButton.OnClick();
+		Button(garage.wheelList, 1).OnClick();
+		Assert.Equal(("car1_Paint1", "car1_Wheel2"), (Car1().nowpaint.Key, Car1().nowwheel.Key));
+		Assert.Same(red, bus.body.GetTexture("_MainTex"));
+		Assert.Same(chrome, bus.wheel.GetTexture("_MainTex"));
 	}
 
 	[Theory]
@@ -84,16 +67,14 @@ public class J06_PaintAndWheelShopTests : GameTest
 	public void BuyingAWheelNeedsTheCash(int money)
 	{
 		Main.Sington().GetUserData().money = money;
-		ItemListCtrl list = MakeList(ItemBuyButton.ItemType.wheel);
-		list.CreatList(Car1().wheel_list);
-		ItemBuyButton chrome = Button(list, 1);
+		ItemBuyButton chrome = Button(J05_CarGarageTests.Open().wheelList, 1);
 		Assert.Equal("Wheel_Chrome", chrome.paintColor.sprite.name);
 		chrome.OnClick();
 		J05_CarGarageTests.Yes();
 		bool bought = money >= 200;
 		Assert.Equal(bought, Car1().wheel_list[1].isunlcok);
 		Assert.Equal(bought ? money - 200 : money, Main.Sington().GetUserData().money);
-		Assert.Equal(bought ? new[] { "ChangeWheel car1_Wheel2" } : new string[0], probe.got);
+		Assert.Equal(bought ? "car1_Wheel2" : "car1_Wheel1", Car1().nowwheel.Key);
 		if (bought) return;
 		Assert.Contains("Not enough cash", J05_CarGarageTests.Window().info.text);
 		J05_CarGarageTests.Yes();
