@@ -70,7 +70,7 @@ public class J05_CarGarageTests : GameTest
 		Frames(1);
 	}
 
-	static GDECarData Car(string key)
+	internal static GDECarData Car(string key)
 	{
 		GDECarData car;
 		Main.Sington().GetGameDate().TryGetCustom<string, object, GDECarData>(key, out car);

@@ -1,6 +1,5 @@
 // J6 Paint and wheel shop: the garage's item lists, locked and bought buttons, the shown car's paint and wheel, and the
 // PartyBus textures and wheel grip.
-using GameDataEditor;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
@@ -8,13 +7,6 @@ using Xunit;
 
 public class J06_PaintAndWheelShopTests : GameTest
 {
-	static GDECarData Car1()
-	{
-		GDECarData car;
-		Main.Sington().GetGameDate().TryGetCustom<string, object, GDECarData>("UserCar1", out car);
-		return car;
-	}
-
 	static ItemBuyButton Button(ItemListCtrl list, int i)
 	{
 		return list.list[i].GetComponent<ItemBuyButton>();
@@ -27,7 +19,7 @@ public class J06_PaintAndWheelShopTests : GameTest
 		Host.RegisterAsset("CarTex/Car1_Red", red);
 		Host.RegisterAsset("CarTex/Car1_Blue", blue);
 		Host.RegisterAsset("CarTex/Wheel_Chrome", chrome);
-		Car1().wheel_list[1].isunlcok = true;
+		J05_CarGarageTests.Car("UserCar1").wheel_list[1].isunlcok = true;
 		Garage garage = J05_CarGarageTests.Open();
 		Frames(1);
 		ItemListCtrl list = garage.paintList;
@@ -46,17 +38,17 @@ public class J06_PaintAndWheelShopTests : GameTest
 		Assert.Equal("300", blueButton.needmoney.text);
 
 		blueButton.OnClick();
-		Assert.Equal("car1_Paint1", Car1().nowpaint.Key);
+		Assert.Equal("car1_Paint1", J05_CarGarageTests.Car("UserCar1").nowpaint.Key);
 		J05_CarGarageTests.Yes();
 		Assert.Equal(700, Main.Sington().GetUserData().money);
-		Assert.True(Car1().paint_list[1].isunlcok);
+		Assert.True(J05_CarGarageTests.Car("UserCar1").paint_list[1].isunlcok);
 		Assert.True(blueButton.paintColor.color == Color.blue);
 		Assert.False(blueButton.carlock.gameObject.activeSelf);
-		Assert.Equal("car1_Paint2", Car1().nowpaint.Key);
+		Assert.Equal("car1_Paint2", J05_CarGarageTests.Car("UserCar1").nowpaint.Key);
 		Assert.Same(blue, bus.body.GetTexture("_MainTex"));
 		redButton.OnClick();
 		Button(garage.wheelList, 1).OnClick();
-		Assert.Equal(("car1_Paint1", "car1_Wheel2"), (Car1().nowpaint.Key, Car1().nowwheel.Key));
+		Assert.Equal(("car1_Paint1", "car1_Wheel2"), (J05_CarGarageTests.Car("UserCar1").nowpaint.Key, J05_CarGarageTests.Car("UserCar1").nowwheel.Key));
 		Assert.Same(red, bus.body.GetTexture("_MainTex"));
 		Assert.Same(chrome, bus.wheel.GetTexture("_MainTex"));
 	}
@@ -72,9 +64,9 @@ public class J06_PaintAndWheelShopTests : GameTest
 		chrome.OnClick();
 		J05_CarGarageTests.Yes();
 		bool bought = money >= 200;
-		Assert.Equal(bought, Car1().wheel_list[1].isunlcok);
+		Assert.Equal(bought, J05_CarGarageTests.Car("UserCar1").wheel_list[1].isunlcok);
 		Assert.Equal(bought ? money - 200 : money, Main.Sington().GetUserData().money);
-		Assert.Equal(bought ? "car1_Wheel2" : "car1_Wheel1", Car1().nowwheel.Key);
+		Assert.Equal(bought ? "car1_Wheel2" : "car1_Wheel1", J05_CarGarageTests.Car("UserCar1").nowwheel.Key);
 		if (bought) return;
 		Assert.Contains("Not enough cash", J05_CarGarageTests.Window().info.text);
 		J05_CarGarageTests.Yes();
