@@ -18,7 +18,7 @@ public class BD_GetNestAngleFromTansfroms : BehaviorDesigner.Runtime.Tasks.Actio
         nowangle = 360;
         angleSave = 0;
 
-        if (list.Value.Count==0 || list==null) //其他的错误处理
+        if (list==null || list.Value==null || list.Value.Count==0) //其他的错误处理
         {
             return BehaviorDesigner.Runtime.Tasks.TaskStatus.Failure;
         }

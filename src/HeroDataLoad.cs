@@ -29,12 +29,12 @@ public override TaskStatus OnUpdate()
     }
 ((ik.Value as SetIKPosition)).target=null;
     List<string> finddirList= Main.Sington().GetKeysBySchema("Guns");
+    gunList.Value.Clear();
     for(int i=0;i<finddirList.Count;i++)
     {
         GDEGunsData data;
         GameDataEditor.GDEDataManager.DataDictionary.TryGetCustom<string, object, GDEGunsData>(finddirList[i], out data);
-        // Unlocked guns are appended without clearing the list, so running this task twice adds
-        // every key again.
+        // The list is cleared first, so running this task twice lists each unlocked gun once.
         if(data.isunlcok)
         {
             gunList.Value.Add(data.Key);

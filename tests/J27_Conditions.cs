@@ -1,4 +1,5 @@
 // J27 Conditions: each condition's Success and Failure.
+using System.Collections.Generic;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Tasks;
 using BehaviorDesigner.Runtime.Tasks.Movement;
@@ -90,5 +91,19 @@ public class J27_ConditionsTests : GameTest
 		Check(null, new HumanStateDetect { detectList = new Human[0] }, new CarStateDetect { detectList = new Car[0] }, new IsGunBulletEmpty(),
 			new BD_NowIsTheState { state = "" }, new HumanStateDetectFromOther(), new WithInDistanceWithTarget { magnitude = 5 },
 			new WithInDistanceWithTarget { magnitude = 5, foundObject = T(edge) }, new WithInDistancList { magnitude = 5, objectTag = "Enemy" });
+	}
+
+	// Given objects and no tag: they are the candidates, and the matches are found anew each tick.
+	[Fact]
+	public void WithInDistancListChecksTheGivenObjectsEachTick()
+	{
+		GameObject near = At("Near", 4), far = At("Far", 9);
+		var list = new SharedTransformList { Value = new List<Transform> { far.transform, near.transform } };
+		var within = new WithInDistancList { magnitude = 5, objects = list };
+		Assert.Equal(TaskStatus.Success, Run(within));
+		Assert.Equal(new[] { near.transform }, list.Value);
+		near.transform.position = new Vector3(0, 0, 8);
+		Frames(1);
+		Assert.Equal(TaskStatus.Failure, within.OnUpdate());
 	}
 }

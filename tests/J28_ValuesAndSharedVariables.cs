@@ -25,9 +25,15 @@ public class J28_ValuesAndSharedVariablesTests : GameTest
 		SharedFloat changed = 0, axis = 0, wait = 0.05f;
 		var toward = new BD_FloatMoveToward { Speed = 2, ChangedTarget = changed, Target = 1 };
 		var waitTask = new WaitByFloat { waitTime = wait };
-		Assert.Equal(new[] { TaskStatus.Running, TaskStatus.Running, TaskStatus.Success }, new[] { Tick(waitTask, go), Tick(waitTask, go), Tick(waitTask, go) });
-		Assert.Equal(-0.01f, wait.Value, 4);
-		Assert.Equal(TaskStatus.Success, Tick(waitTask, go));
+		// Each run waits the whole 0.05 s (three frames); the shared time is left as it is.
+		for (int run = 0; run < 2; run++) {
+			Assert.Equal(TaskStatus.Running, Tick(waitTask, go));
+			Frames(1);
+			Assert.Equal(TaskStatus.Running, waitTask.OnUpdate());
+			Frames(1);
+			Assert.Equal(TaskStatus.Success, waitTask.OnUpdate());
+		}
+		Assert.Equal(0.05f, wait.Value);
 		Tick(toward, go);
 		Assert.Equal(0.04f, changed.Value, 5);
 		for (int i = 0; i < 30; i++)

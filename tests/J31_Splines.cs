@@ -103,6 +103,19 @@ public class J31_SplinesTests : GameTest
 		Near(onSide ? V(50, 1) : V(10, 10), car.transform.position);
 	}
 
+	// An unset direction counts as forward: the road's name goes without the reverse suffix.
+	[Fact]
+	public void UnsetDirectionTravelsForward()
+	{
+		Connect();
+		SharedGameObject spline = Bound(Go(road));
+		MoveAlongSplineConnection travel = Travel(spline, null, 1);
+		travel.forward = new SharedBool { IsShared = true };
+		travel.ReverseSuffix = "Rev";
+		Run(travel, 50);
+		Assert.Same(side.gameObject, spline.Value);
+	}
+
 	// From TF 0.75, half the spline on in TF or in world units: held at the end, round to the start, or back.
 	[Theory]
 	[InlineData(Mode.Relative, CurvyClamping.Clamp, 10, 10, 1)]

@@ -68,14 +68,14 @@ public class J33_GunsTests : GameTest
 		Assert.Null(ik.target);
 	}
 
-	// No gun held: nothing destroyed, the unlocked guns appended; no gun: no ammo refreshed.
+	// No gun held: nothing destroyed, the list holds the unlocked guns; no gun: no ammo refreshed.
 	[Fact]
 	public void NoGunHeld()
 	{
 		var guns = new SharedStringList { Value = new List<string> { "gun1" } };
 		Gun("gun2").isunlcok = true;
 		Run(new HeroDataLoad { gunList = guns, ik = new SharedObject { Value = ik }, gun = new SharedGameObject() });
-		Assert.Equal(new[] { "gun1", "gun1", "gun2" }, guns.Value);
+		Assert.Equal(new[] { "gun1", "gun2" }, guns.Value);
 		bullets.text = "";
 		Assert.Equal(TaskStatus.Failure, Run(new FreashGunData { gun = new SharedGameObject(), nowGunData = new SharedGunData { Value = Gun("gun1") } }));
 		Assert.Equal("", bullets.text);

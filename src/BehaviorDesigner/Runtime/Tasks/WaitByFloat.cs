@@ -7,8 +7,7 @@ using BehaviorDesigner.Runtime.Tasks;
 
 namespace BehaviorDesigner.Runtime.Tasks{
     /// <summary>
-    /// Counts down the shared waitTime itself, so the variable ends at or below zero and the next
-    /// run returns at once unless it is reset.
+    /// Counts down a copy of the shared waitTime taken at each start, so every run waits the full time.
     /// </summary>
     [TaskDescription("Wait a specified amount of time. The task will return running until the task is done waiting. It will return success after the wait time has elapsed.")]
     [TaskIcon("{SkinColor}WaitIcon.png")]
@@ -18,16 +17,18 @@ namespace BehaviorDesigner.Runtime.Tasks{
         [Tooltip("The amount of time to wait")]
         public SharedFloat waitTime = 1.0f;
 
+        private float timeLeft;
+
         public override void OnStart()
         {
-
+            timeLeft = waitTime.Value;
         }
 
         public override TaskStatus OnUpdate()
         {
-            waitTime.Value -= Time.deltaTime;
+            timeLeft -= Time.deltaTime;
             // A wait of zero or less succeeds on the first tick.
-            if (waitTime.Value <= 0)
+            if (timeLeft <= 0)
             {
                 return TaskStatus.Success;
             }

@@ -43,8 +43,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Movement
 
         public override void OnStart()
         {
-            // The tag is the only source of candidates; without it tagGameobjects stays null and
-            // OnUpdate throws.
+            // The tag finds the candidates; without it the objects first given are the candidates.
             if (!string.IsNullOrEmpty(objectTag.Value))
             {
                 GameObject[] gameobjects = GameObject.FindGameObjectsWithTag(objectTag.Value);
@@ -58,6 +57,12 @@ namespace BehaviorDesigner.Runtime.Tasks.Movement
                     tagGameobjects.Add(gameobjects[i].transform);
                 }
             }
+            else if (tagGameobjects == null && objects.Value != null)
+            {
+                // objects then gets a new list for the matches, so the candidates are kept.
+                tagGameobjects = objects.Value;
+                objects.Value = new List<Transform>();
+            }
         }
         
         public override TaskStatus OnUpdate()
@@ -66,6 +71,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Movement
             {
                 return TaskStatus.Failure;
             }
+            objects.Value.Clear();
 
             Vector3 direction;
             // Distance is measured from this object's position plus offset.
@@ -82,8 +88,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Movement
                         if (MovementUtility.LineOfSight(transform, offset.Value, tagGameobjects[i], usePhysics2D, -1) != null)
                         {
                             foundObject.Value = tagGameobjects[i];
-                            // Within one run every tick appends again, so the same transform can
-                            // appear in objects many times.
+                            // objects is cleared every tick, so it holds this tick's matches.
                             objects.Value.Add(tagGameobjects[i]);
                         }
                     }
@@ -97,7 +102,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Movement
                    
                 }
             }
-            // Success means at least one match since the list was last rebuilt in OnStart.
+            // Success means at least one match this tick.
             if (objects.Value.Count > 0)
                 return TaskStatus.Success;
             else return TaskStatus.Failure;

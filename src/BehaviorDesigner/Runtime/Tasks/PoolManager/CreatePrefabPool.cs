@@ -63,11 +63,11 @@ namespace BehaviorDesigner.Runtime.Tasks.PoolManager
                 prefabPool.cullDelay = cullDelay.Value;
             }
 
-            // Any exception from creating or preloading is turned into a plain failure, so its
-            // message is lost.
+            // Any exception from creating or preloading is logged and turned into a failure.
             try {
                 pool.CreatePrefabPool(prefabPool);
-            } catch (Exception) {
+            } catch (Exception e) {
+                Debug.LogError(e);
                 return TaskStatus.Failure;
             }
 
