@@ -395,6 +395,8 @@ public class GTAGameRule : MonoBehaviour {
 
     void GameOver(NotificationCenter.Notification data)
     {
+        // Set at once, so a win in the second before the fail screen cannot open the win screen.
+        fail = true;
         lanvozaCamera.ChangeCameraByName("Dead");
       
         MasterAudio.PauseAllPlaylists();

@@ -23,7 +23,7 @@ public class GarageCamera : MonoBehaviour
     }
 
     [ContextMenu("MainCamera")]
-    private void ChangeMainCamera(NotificationCenter.Notification note)
+    private void ChangeMainCamera()
     {
         transform.DOMove(position, 0.5f);
         // Both tweens last 0.5 seconds, so position and rotation finish together.

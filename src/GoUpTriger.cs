@@ -14,8 +14,9 @@ public class GoUpTriger : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// V rides and C unrides, each behind a fade that calls the named method on this object.
-		if(Input.GetKeyDown(KeyCode.V))
+		// V rides while someone is in the trigger and C unrides, each behind a fade that calls the
+		// named method on this object.
+		if(havePeople && Input.GetKeyDown(KeyCode.V))
 		{
 			FadeEffect.DoFade(1, gameObject, "DoRide", 0);
 			DarkTonic.MasterAudio.MasterAudio.PlaySound("Ride");

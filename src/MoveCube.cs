@@ -13,7 +13,7 @@ public class MoveCube : MonoBehaviour {
 	/// Moves along local Z by speed units per second.
 	/// </summary>
 	void FixedUpdate () {
-		transform.Translate (0, 0, speed*Time.smoothDeltaTime);
+		transform.Translate (0, 0, speed*Time.deltaTime);
 	}
 
 

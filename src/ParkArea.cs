@@ -40,9 +40,15 @@ public class ParkArea : MonoBehaviour
             // and horizontal speed is below 0.1.
             if (Sides[0].hitCount==0&&Sides[1].hitCount==0&&Sides[2].hitCount==0&&Sides[3].hitCount==0&&center.hitCount>0&&targetSpeed<0.1f)
 			{
-                Debug.Log("ok");
-                Destroy(gameObject);
-                GTAGameRule.Sington().InParkArea=false;
+                // The car has to stay so for completeTime seconds.
+                time += Time.deltaTime;
+                if (time >= completeTime)
+                {
+                    Debug.Log("ok");
+                    succeed = true;
+                    Destroy(gameObject);
+                    GTAGameRule.Sington().InParkArea=false;
+                }
             }
             else
             {

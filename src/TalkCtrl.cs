@@ -20,9 +20,9 @@ public class TalkCtrl : MonoBehaviour {
 	void Start () {
         left.transform.localScale = Vector3.zero;
         right.transform.localScale = Vector3.zero;
-        LoadDate();
         // Pause gameplay; LoadDate sets timeScale back to 1 after the last line.
         Time.timeScale = 0;
+        LoadDate();
 	}
 
     void LoadDate()

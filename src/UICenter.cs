@@ -66,6 +66,7 @@ public class UICenter : MonoBehaviour
 	void FreashMissionText(NotificationCenter.Notification data){
 		missionText.text = (string)data.objectdata;
 		UITween.ShowTween ("ShowMission");
+		CancelInvoke ("ShowMissionOver");
 		Invoke ("ShowMissionOver",8f);
 	}
 

@@ -21,6 +21,7 @@ public class J11_LevelClockAndFailTests : LevelTest
 		Frames(1);
 		Assert.True(GameObject.Find("Dead") && !GameObject.Find("FightCamera"));
 		Assert.True(MasterAudio.playlistPaused);
+		NotificationCenter.DefaultCenter.PostNotification(rule, "LevelComplete");
 		Frames(48);
 		Assert.False(ui.fail.activeSelf);
 		Frames(3);
@@ -28,6 +29,7 @@ public class J11_LevelClockAndFailTests : LevelTest
 		Assert.Equal(0, Time.timeScale);
 		Seconds(3);
 		Assert.Single(MasterAudio.playedSounds, "Fail");
+		Assert.False(ui.win.activeSelf);
 	}
 
 	// The hero is the player on foot, the car while driving; a win after the fail is ignored.

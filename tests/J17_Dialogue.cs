@@ -22,8 +22,7 @@ public class J17_DialogueTests : GameTest
 		return item;
 	}
 
-	[Fact]
-	public void J17_Dialogue()
+	static void Canvas()
 	{
 		Prefab("TalkCanvas", g =>
 		{
@@ -31,6 +30,12 @@ public class J17_DialogueTests : GameTest
 			c.left = Item("Left", g);
 			c.right = Item("Right", g);
 		});
+	}
+
+	[Fact]
+	public void J17_Dialogue()
+	{
+		Canvas();
 		Ear ear = Make<Ear>("Ear");
 		NotificationCenter.DefaultCenter.AddObserver(ear, "FreashMissionText");
 		GameObject next = Make("Next");
@@ -76,5 +81,21 @@ public class J17_DialogueTests : GameTest
 		Assert.True(next.activeSelf);
 		Assert.True(talk == null && step == null);
 		Assert.Equal(new[] { "Beat up the thugs at the garage." }, ear.heard);
+	}
+
+	// A talk of no lines goes straight on, and time keeps running.
+	[Fact]
+	public void NoLinesKeepsTimeRunning()
+	{
+		Canvas();
+		GameObject next = Make("Next");
+		next.SetActive(false);
+		GTAEventTrigger step = Make<GTAEventTrigger>("Step");
+		step.talk = true;
+		step.triggerList = new[] { next };
+		step.StartTalk();
+		Frames(1);
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(next.activeSelf);
 	}
 }

@@ -39,7 +39,7 @@ public class J18_ParkingTests : GameTest
 		Frames(2);
 		Assert.True(area != null);
 		car.velocity = new Vector3(0, -1, 0.05f);
-		Frames(1);
+		Seconds(2.1f);
 		Assert.True(area == null);
 		Assert.False(GTAGameRule.Sington().InParkArea);
 	}
@@ -70,7 +70,7 @@ public class J18_ParkingTests : GameTest
 		area.center.SendMessage("OnTriggerEnter", cube);
 		area.center.SendMessage("OnTriggerEnter", Make<Collider>("ParkCube", car.transform));
 		area.center.SendMessage("OnTriggerExit", cube);
-		Frames(1);
+		Seconds(2.1f);
 		Assert.True(area == null);
 	}
 }

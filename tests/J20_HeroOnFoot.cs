@@ -70,6 +70,10 @@ public class J20_HeroOnFootTests : GameTest
 		NotificationCenter.DefaultCenter.AddObserver(notes, "RideCar");
 		NotificationCenter.DefaultCenter.AddObserver(notes, "UnRideCar");
 		Host.PressKey(KeyCode.V);
+		Frames(1);
+		Assert.Null(GameObject.Find("FadeEffect"));
+		up.SendMessage("OnTriggerEnter", Make<Collider>("Rider"));
+		Host.PressKey(KeyCode.V);
 		Seconds(0.9f);
 		Assert.False(car.isCanUse);
 		Assert.NotNull(GameObject.Find("FadeEffect"));

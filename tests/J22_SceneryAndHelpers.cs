@@ -95,6 +95,18 @@ public class J22_SceneryAndHelpersTests : GameTest
 		Assert.Equal((gun.transform, "ShotLoop"), Assert.Single(MasterAudio.stoppedGroups));
 	}
 
+	// 2 units a second, whatever the frame length.
+	[Fact]
+	public void MoveCubeKeepsItsSpeedWhenFramesLengthen()
+	{
+		MoveCube cube = Make<MoveCube>("Cube");
+		cube.speed = 2;
+		Frames(2);
+		float z = cube.transform.position.z;
+		Frames(2, 0.1f);
+		Assert.Equal(z + 0.4f, cube.transform.position.z, 3);
+	}
+
 	[Fact]
 	public void DancerPastTheLastPointStartsOnTheLastLeg()
 	{
