@@ -6,8 +6,8 @@ public class BD_GetNestAngleFromTansfroms : BehaviorDesigner.Runtime.Tasks.Actio
 {
     public BehaviorDesigner.Runtime.SharedTransformList list;
     public BehaviorDesigner.Runtime.SharedTransform target;
-    float angleSave;
-    float nowangle;
+    float angle;
+    float minAngle;
     Vector3 vec;
 
     public override BehaviorDesigner.Runtime.Tasks.TaskStatus OnUpdate()
@@ -15,8 +15,8 @@ public class BD_GetNestAngleFromTansfroms : BehaviorDesigner.Runtime.Tasks.Actio
 
         // Starts above any possible angle, which tops out at 180, so the first entry is always
         // taken.
-        nowangle = 360;
-        angleSave = 0;
+        minAngle = 360;
+        angle = 0;
 
         if (list==null || list.Value==null || list.Value.Count==0) //其他的错误处理
         {
@@ -28,12 +28,12 @@ public class BD_GetNestAngleFromTansfroms : BehaviorDesigner.Runtime.Tasks.Actio
             vec = list.Value[i].transform.position - transform.position;
             // Flattened so only the horizontal bearing counts.
             vec.y = 0;
-            angleSave= Vector3.Angle(transform.forward, vec.normalized);
+            angle= Vector3.Angle(transform.forward, vec.normalized);
 
             // Strictly less, so on equal angles the earliest entry in the list is kept.
-            if (angleSave < nowangle)
+            if (angle < minAngle)
             {
-                nowangle = angleSave;
+                minAngle = angle;
                 target.Value = list.Value[i];
             } 
 

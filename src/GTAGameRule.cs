@@ -111,10 +111,10 @@ public class GTAGameRule : MonoBehaviour {
     /// schema.
     /// </summary>
     void SetGunModeIsShow() {
-        List<string> l = Main.Sington().GetKeysBySchema("Guns");
-        for (int i= 0; i < l.Count; i++) {
+        List<string> gunKeys = Main.Sington().GetKeysBySchema("Guns");
+        for (int i= 0; i < gunKeys.Count; i++) {
             GDEGunsData data;
-            GDEDataManager.DataDictionary.TryGetCustom(l[i], out data);
+            GDEDataManager.DataDictionary.TryGetCustom(gunKeys[i], out data);
             if (data.isunlcok) {
                 return;
             }
@@ -258,43 +258,43 @@ public class GTAGameRule : MonoBehaviour {
         UITween.SetTweenHide("Star1");
         UITween.SetTweenHide("Star2");
         UITween.SetTweenHide("Star3");
-        int l = 0;
+        int earnedStars = 0;
 
         float delay = 1;
-        // Each threshold is checked on its own, so l is the number of thresholds the remaining
+        // Each threshold is checked on its own, so earnedStars is the number of thresholds the remaining
         // time exceeds, and the delay grows by 0.3 s per star, e.g. 2 stars give 1.6 s.
         if (this.time >Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).g1st)
         {
             delay += 0.3f;
             UITween.ShowTween("Star1");
             MasterAudio.PlaySound("level_star1", 1, 1f, 1f);
-            l++;
+            earnedStars++;
         }
         if (this.time > Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).g2st)
         {
             UITween.ShowTween("Star2");
             delay += 0.3f;
             MasterAudio.PlaySound("level_star2", 1, 1f, 1.5f);
-            l++;
+            earnedStars++;
         }
         if (this.time > Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).g3st)
         {
             UITween.ShowTween("Star3");
             delay += 0.3f;
             MasterAudio.PlaySound("level_star3", 1, 1f, 2f);
-            l++;
+            earnedStars++;
         }
 
         int gameMoney = 0;
         int star = 0;
         // Coins are paid only for stars beyond the level's record. With a record of 1, 3 stars
         // earned and money 50, star is 2 and gameMoney is 100.
-        if (l > Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars)
+        if (earnedStars > Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars)
         {
 
-            star = l - Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars;
-            gameMoney = (l - Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars) * Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).money;
-            Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars = l;
+            star = earnedStars - Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars;
+            gameMoney = (earnedStars - Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars) * Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).money;
+            Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).nowStars = earnedStars;
         }
         ui.leftTimeInfo.text = ui.gameTimeText.text;
         if (Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel + 1) != null)

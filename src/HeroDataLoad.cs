@@ -28,12 +28,12 @@ public override TaskStatus OnUpdate()
         GameObject.Destroy(gun.Value);
     }
 ((ik.Value as SetIKPosition)).target=null;
-    List<string> finddirList= Main.Sington().GetKeysBySchema("Guns");
+    List<string> gunKeys= Main.Sington().GetKeysBySchema("Guns");
     gunList.Value.Clear();
-    for(int i=0;i<finddirList.Count;i++)
+    for(int i=0;i<gunKeys.Count;i++)
     {
         GDEGunsData data;
-        GameDataEditor.GDEDataManager.DataDictionary.TryGetCustom<string, object, GDEGunsData>(finddirList[i], out data);
+        GameDataEditor.GDEDataManager.DataDictionary.TryGetCustom<string, object, GDEGunsData>(gunKeys[i], out data);
         // The list is cleared first, so running this task twice lists each unlocked gun once.
         if(data.isunlcok)
         {

@@ -34,12 +34,12 @@ public class PartyBus : MonoBehaviour
 		// With no car data found, the materials stay as they are.
 		if(carData!=null)
 		{
-			Texture wheelTex = (Texture)Resources.Load ("CarTex/"+carData.nowpaint.resouce);
+			Texture texture = (Texture)Resources.Load ("CarTex/"+carData.nowpaint.resouce);
 			// Changes a shared material asset, which affects every renderer that uses it.
-			body.SetTexture("_MainTex", wheelTex);
+			body.SetTexture("_MainTex", texture);
 			
-			wheelTex = (Texture)Resources.Load ("CarTex/"+carData.nowwheel.resouce);
-			wheel.SetTexture("_MainTex", wheelTex);
+			texture = (Texture)Resources.Load ("CarTex/"+carData.nowwheel.resouce);
+			wheel.SetTexture("_MainTex", texture);
 		}
 	}
 	public float fstiffness=3;

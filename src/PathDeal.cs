@@ -55,7 +55,7 @@ public class PathDeal : MonoBehaviour
             float distance = 0f;
             // distance is the spline position from 0 to 1 that MoveBy moves forward; the loop ends
             // when it reaches 1.
-            int coupe = 1;
+            int direction = 1;
             int num = 0;
             //创建物体存放路线
             GameObject pathObj = new GameObject();
@@ -68,7 +68,7 @@ public class PathDeal : MonoBehaviour
             //创建第一个点
             GameObject first=(GameObject)Instantiate(Resources.Load("TRiger"));
             // Moving by 0 puts the first point at the start of the spline.
-            first.transform.position = cs[j].MoveBy(ref distance, ref coupe, 0, CurvyClamping.Clamp);
+            first.transform.position = cs[j].MoveBy(ref distance, ref direction, 0, CurvyClamping.Clamp);
             first.transform.parent = pathObj.transform;
             first.tag = "NpcPoint";
             first.name = "p" + num;
@@ -82,7 +82,7 @@ public class PathDeal : MonoBehaviour
             {
                 num++;
                 GameObject obj = (GameObject)Instantiate(Resources.Load("TRiger"));
-                obj.transform.position = cs[j].MoveBy(ref distance, ref coupe, creatDistance, CurvyClamping.Clamp);
+                obj.transform.position = cs[j].MoveBy(ref distance, ref direction, creatDistance, CurvyClamping.Clamp);
                 obj.transform.parent = pathObj.transform;
                 obj.name = "p" + num;
                 obj.tag = "NpcPoint";
@@ -120,7 +120,7 @@ public class PathDeal : MonoBehaviour
         for (int j = 0; j < cs.Length; j++)
         {
             float distance = 0f;
-            int coupe = 1;
+            int direction = 1;
             int num = 0;
 
 
@@ -132,7 +132,7 @@ public class PathDeal : MonoBehaviour
             pathObj.transform.position = cs[j].transform.position;
 
             GameObject first = (GameObject)Instantiate(Resources.Load("TRiger"));
-            first.transform.position = cs[j].MoveBy(ref distance, ref coupe, 0, CurvyClamping.Clamp);
+            first.transform.position = cs[j].MoveBy(ref distance, ref direction, 0, CurvyClamping.Clamp);
             first.transform.parent = pathObj.transform;
             first.tag = "CarPoint";
             first.name = "p" + num;
@@ -146,7 +146,7 @@ public class PathDeal : MonoBehaviour
             {
                 num++;
                 GameObject obj = (GameObject)Instantiate(Resources.Load("TRiger"));
-                obj.transform.position = cs[j].MoveBy(ref distance, ref coupe, creatDistance, CurvyClamping.Clamp);
+                obj.transform.position = cs[j].MoveBy(ref distance, ref direction, creatDistance, CurvyClamping.Clamp);
                 obj.transform.parent = pathObj.transform;
                 obj.name = "p" + num;
                 obj.tag = "CarPoint";

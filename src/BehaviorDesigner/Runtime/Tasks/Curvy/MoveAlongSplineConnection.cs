@@ -79,8 +79,8 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
             {
                 return TaskStatus.Failure;
             }
-            var targetTransform = GetDefaultGameObject(targetGameObject.Value);
-            if (targetTransform)
+            var targetGO = GetDefaultGameObject(targetGameObject.Value);
+            if (targetGO)
             {
                 // Dir is read once per update, the move call may flip it at a connection, and it
                 // is written back below so the next update keeps the new heading.
@@ -146,13 +146,13 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
                 {
                    // Orientation is read from mSpline after the move, so it belongs to the spline
                    // the object ended on.
-                   targetTransform.transform.rotation = mSpline.GetOrientationFast(mTF);
+                   targetGO.transform.rotation = mSpline.GetOrientationFast(mTF);
                 }
                 // The TF is written back only when StoreResult is bound to a shared variable, so
                 // an unbound field costs nothing.
                 if (StoreResult.IsShared) { StoreResult.Value = (mTF); }
                 Dir = dir;
-                targetTransform.transform.position = pos;
+                targetGO.transform.position = pos;
                 // The spline handed on is stored back into the shared variable so the next update
                 // and the next task continue on the new spline and build tags from its name.
                 if (!targetSpline.IsNone) { targetSpline.Value = mSpline.gameObject; }

@@ -30,10 +30,10 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
         /// <returns>Task status.</returns>
         public override TaskStatus OnUpdate()
         {
-            var targetTransform = GetDefaultGameObject(targetGameObject.Value);
-            if (targetTransform)
+            var targetGO = GetDefaultGameObject(targetGameObject.Value);
+            if (targetGO)
             {
-                var targetBuilder = targetTransform.GetComponent<SplinePathCloneBuilder>();
+                var targetBuilder = targetGO.GetComponent<SplinePathCloneBuilder>();
                 if (targetBuilder)
                 {
                     // The builder is cleared before its sources change so clones made from the old

@@ -30,10 +30,10 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
         /// <returns>Task status.</returns>
         public override TaskStatus OnUpdate()
         {
-            var targetTransform = GetDefaultGameObject(targetGameObject.Value);
-            if (targetTransform)
+            var targetGO = GetDefaultGameObject(targetGameObject.Value);
+            if (targetGO)
             {
-                var targetSpline = targetTransform.GetComponent<CurvySpline>();
+                var targetSpline = targetGO.GetComponent<CurvySpline>();
                 if (targetSpline)
                 {
                     if (replaceExisting.Value)
