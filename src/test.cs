@@ -6,7 +6,7 @@ public class test : MonoBehaviour {
 	void Start () {
 		// Only two resolutions are used: 1280x768, or 800x480 for narrower or shorter screens.
 		if (Screen.width > 1280) {
-			Screen.SetResolution (1280, (int)768, true);
+			Screen.SetResolution (1280, 768, true);
 		}else if (Screen.width == 1280) {
 			if(Screen.height < 768f)
 				Screen.SetResolution(800, 480, true);

@@ -132,9 +132,8 @@ namespace GameDataEditor
 			_money = GDEDataManager.GetInt(_key + "_" + moneyKey, _money);
 			_resouce = GDEDataManager.GetString(_key + "_" + resouceKey, _resouce);
 			_icon = GDEDataManager.GetString(_key + "_" + iconKey, _icon);
-			// The cast keeps the stored colour as a Color. When no colour is saved, the value just
-			// read from the defaults is returned.
-			_paintcolor = (Color)GDEDataManager.GetColor(_key + "_" + paintcolorKey, _paintcolor);
+			// When no colour is saved, the value just read from the defaults is returned.
+			_paintcolor = GDEDataManager.GetColor(_key + "_" + paintcolorKey, _paintcolor);
 		}
 
 		#endregion //Methods

@@ -122,7 +122,7 @@ namespace BehaviorDesigner.Runtime.Tasks.Curvy
                 // "RoadRev" with the default suffix, so reverse travel matches a different set of
                 // connection tags. The name always comes from targetSpline, which is rewritten
                 // below to the spline last travelled.
-                args[0] = (dir > 0 ? targetSpline.Value.name : (args[0] = targetSpline.Value.name + ReverseSuffix.Value));
+                args[0] = (dir > 0 ? targetSpline.Value.name : targetSpline.Value.name + ReverseSuffix.Value);
 
 
                 //main method that moves the target object
