@@ -10,19 +10,19 @@ namespace UnityStandardAssets.CrossPlatformInput
 		static readonly HashSet<string> held = new HashSet<string> ();
 		static readonly Dictionary<string, int> pressedFrames = new Dictionary<string, int> ();
 
-		public static void SetAxis (string name, float value) // host hook
+		public static void SetAxis (string name, float value)
 		{
 			axes [name] = value;
 		}
 
 		// The button is held from now on and "down" during the next frame only.
-		public static void SetButtonDown (string name) // host hook
+		public static void SetButtonDown (string name)
 		{
 			held.Add (name);
 			pressedFrames [name] = Time.frameCount;
 		}
 
-		public static void SetButtonUp (string name) // host hook
+		public static void SetButtonUp (string name)
 		{
 			held.Remove (name);
 		}
