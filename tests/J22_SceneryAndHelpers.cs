@@ -133,7 +133,7 @@ public class J22_SceneryAndHelpersTests : GameTest
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "thero-shots-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
-		object program = AppContext.GetData("APP_CONTEXT_BASE_DIRECTORY");
+		object baseDirectory = AppContext.GetData("APP_CONTEXT_BASE_DIRECTORY");
 		try
 		{
 			AppContext.SetData("APP_CONTEXT_BASE_DIRECTORY", dir + Path.DirectorySeparatorChar);
@@ -148,7 +148,7 @@ public class J22_SceneryAndHelpersTests : GameTest
 		}
 		finally
 		{
-			AppContext.SetData("APP_CONTEXT_BASE_DIRECTORY", program);
+			AppContext.SetData("APP_CONTEXT_BASE_DIRECTORY", baseDirectory);
 			Directory.Delete(dir, true);
 		}
 	}

@@ -34,10 +34,10 @@ public class J25_MovingCharactersTests : GameTest
 		body.velocity = V(0, -1, 0);
 		SharedFloat f = 1, run = 4, nowSpeed = 0, nowH = 0, nowX = 0, nowZ = 0;
 		SharedVector3 vec = Vector3.zero, turn = Vector3.zero;
-		var body1 = G(hero);
-		var speed = new CharacterSpeedDeal { fInpute = f, rInpute = 0.5f, runSpeed = run, angleSpeed = 90, vecSpeed = vec, rotateSpeed = turn, body = body1 };
+		var heroBody = G(hero);
+		var speed = new CharacterSpeedDeal { fInpute = f, rInpute = 0.5f, runSpeed = run, angleSpeed = 90, vecSpeed = vec, rotateSpeed = turn, body = heroBody };
 		var anim = new GetNowInfoToAnimator { finput = f, runspeed = run, vecSpeed = vec, nowSpeed = nowSpeed, nowHSpeed = nowH, GunMode = true, nowXSpeed = nowX, nowZSpeed = nowZ };
-		Task[] tree = { speed, new CharacterGravityDeal { gravity = -20, vecSpeed = vec }, new HeroMove { body = body1, speed = vec }, anim };
+		Task[] tree = { speed, new CharacterGravityDeal { gravity = -20, vecSpeed = vec }, new HeroMove { body = heroBody, speed = vec }, anim };
 		Tick(hero, tree);
 		Near(V(4, -1.4f, 0), vec.Value);
 		Near(V(0, 45, 0), turn.Value);
@@ -50,7 +50,7 @@ public class J25_MovingCharactersTests : GameTest
 		Assert.Equal(Vector3.zero, turn.Value);
 		Assert.Equal(2, nowX.Value, 4);
 		body.velocity = V(7, -1, 3);
-		Tick(hero, new SpeedToZero { body = body1 });
+		Tick(hero, new SpeedToZero { body = heroBody });
 		Assert.Equal(V(0, -1, 0), body.velocity);
 
 		// An NPC moves flat to its point keeping its fall, aiming above its foe, and stops there.
@@ -72,7 +72,7 @@ public class J25_MovingCharactersTests : GameTest
 
 		// Patrol to 10 ahead; a point 5 from the foe; 2 a second along x; copy; reparent.
 		SharedVector3 start = Vector3.zero, end = Vector3.zero, point = Vector3.zero;
-		Tick(hero, new SetEasyPatrol { body = body1, startpoint = start, endPoint = end, distance = 10 },
+		Tick(hero, new SetEasyPatrol { body = heroBody, startpoint = start, endPoint = end, distance = 10 },
 			new NPCCreatPosFromTarget { target = T(foe), newPosition = point, Distance = 5 });
 		Near(hero.transform.position, start.Value);
 		Near(hero.transform.position + V(10, 0, 0), end.Value);
@@ -83,7 +83,7 @@ public class J25_MovingCharactersTests : GameTest
 			Tick(npc.gameObject, new TranslateWithTime { targetGameObject = new SharedGameObject(), translation = V(2, 0, 0), relativeTo = Space.World });
 		Near(from + V(2, 0, 0), npc.transform.position);
 		Tick(npc.gameObject, new SetPositionFromOther { targetTransFrom = T(aim), other = T(foe) },
-			new SetParentToself { target = G(aim.gameObject), parent = body1 });
+			new SetParentToself { target = G(aim.gameObject), parent = heroBody });
 		Assert.Same(hero.transform, aim.parent);
 		Near(foe.position, aim.position);
 	}
