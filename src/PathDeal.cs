@@ -198,13 +198,13 @@ public class PathDeal : MonoBehaviour
         {
             for (int i = 0; i < cs[c].ControlPoints.Count; i++)
             {
-                CurvySplineSegment points = cs[c].ControlPoints[i];
-                Debug.Log(points.Distance);
+                CurvySplineSegment point = cs[c].ControlPoints[i];
+                Debug.Log(point.Distance);
                 RaycastHit hit;
                 // Control points with no ground within 1000 units below them stay where they are.
-                if (Physics.Raycast(points.transform.position, Vector3.down, out hit, 1000))
+                if (Physics.Raycast(point.transform.position, Vector3.down, out hit, 1000))
                 {
-                    points.transform.position = hit.point;
+                    point.transform.position = hit.point;
                 }
             }
         }
