@@ -261,8 +261,8 @@ public class GTAGameRule : MonoBehaviour {
         int earnedStars = 0;
 
         float delay = 1;
-        // Each threshold is checked on its own, so earnedStars is the number of thresholds the remaining
-        // time exceeds, and the delay grows by 0.3 s per star, e.g. 2 stars give 1.6 s.
+        // Each threshold is checked on its own, so earnedStars is the number of thresholds the
+        // remaining time exceeds, and the delay grows by 0.3 s per star, e.g. 2 stars give 1.6 s.
         if (this.time >Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).g1st)
         {
             delay += 0.3f;
